@@ -8,9 +8,7 @@ using GuidanceExplorer.Views;
 using GuidanceExplorerAddIn.Services;
 using GuidanceExplorerAddIn.Resources;
 using GuidanceExplorer;
-using GuidanceExplorerAddIn.Controls.TreeEventCode;
 using GuidanceExplorerAddIn.Services.Implementations;
-using GuidanceExplorerAddIn.Services.DTO;
 
 
 namespace GuidanceExplorerAddIn.Controls

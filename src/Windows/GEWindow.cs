@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Microsoft.VisualStudio.Shell;
 using Microsoft.VisualStudio.Shell.Interop;
 using Microsoft.Win32;
-using EnvDTE80;
-using EnvDTE;
 using GuidanceExplorerAddIn.Controls;
 
 namespace GuidanceExplorerAddIn.Windows

@@ -1,0 +1,9 @@
+namespace GuidanceExplorer.Model
+{
+    public enum ReadProtection
+    {
+        NoProtection,
+        ReadOnly,
+        Unprotected = NoProtection
+    }
+}
