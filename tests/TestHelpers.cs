@@ -1,8 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GuidanceExplorerAddIn.Controls;
 using GuidanceExplorerAddIn.Services.Implementations;
@@ -44,12 +44,10 @@ namespace GuidanceExplorerAddIn.Tests
             return OpenForms().Select(f => Find<FilteredGridView>(f)).Last(g => g != null);
         }
 
+        /// <summary>Calls a protected member, as the control itself would on a user's action.</summary>
         protected static object Call(object target, string method, params object[] args)
         {
-            Type type = target.GetType();
-            while (type.GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public) == null)
-                type = type.BaseType;
-            return type.GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
         protected static List<string> Column(DataGridView grid, string name)
