@@ -53,6 +53,25 @@ namespace GuidanceExplorerAddIn.Tests
         }
 
         [Fact]
+        public void WebLinksAreCancelledSoTheEditedDocumentStays()
+        {
+            HtmlEditControl editor = new HtmlEditControl();
+            foreach (string url in new[] { "http://example.com/a", "https://example.com/a" })
+            {
+                WebBrowserNavigatingEventArgs navigating = new WebBrowserNavigatingEventArgs(new System.Uri(url), "");
+                Call(editor, "webBrowser_Navigating", Find<WebBrowser>(editor), navigating);
+                Assert.True(navigating.Cancel, url);
+            }
+        }
+
+        [Fact]
+        public void EachLocalImageUrlBecomesAPath()
+        {
+            Assert.Equal("<p><img src=\"tmp/a.png\"><img src=\"tmp/b.png\"></p>",
+                Call(new HtmlEditControl(), "FindLocalImages", "<p><img src=\"file:///tmp/a.png\"><img src=\"file:///tmp/b.png\"></p>"));
+        }
+
+        [Fact]
         public void TheReadOnlyPageShowsTheImagesAndTheStylesheet()
         {
             GuidanceItemFileReference item = Item("validate");

@@ -108,6 +108,25 @@ namespace GuidanceExplorerAddIn.Tests
         }
 
         [Fact]
+        public void GivenColumnsFilterResetAndRefreshAContainerWithoutColumns()
+        {
+            ItemList items = new ItemList { Guidance.Items["validate"], Guidance.Items["encode"], new GuidanceItem { Id = "unknown" } };
+            FilteredGridView grid = Show(new ItemList());
+            ListBox values = Find<ListBox>(GridView(grid));
+            GridView(grid).ShowContents(items, ColumnCollection.DefaultColumns(null));
+
+            ClickHeaderGlyph(grid, "Category");
+            Assert.Equal(new[] { "(all)", "(reset all filters)", "Input", "Output" }, values.Items.Cast<string>());
+            values.SelectedItem = "Output";
+            GridView(grid).RefreshItems(null);
+            Assert.Equal(new[] { "Encode output" }, Column(grid, "Title"));
+
+            ClickHeaderGlyph(grid, "Title");
+            values.SelectedIndex = 1;
+            Assert.Equal(new[] { "Validate input", "Encode output" }, Column(grid, "Title"));
+        }
+
+        [Fact]
         public void AClickBesideTheGlyphDoesNotOpenTheFilter()
         {
             FilteredGridView grid = Show(Guidance);
@@ -153,6 +172,10 @@ namespace GuidanceExplorerAddIn.Tests
             checklist.SetItemNotes("validate", "Changed");
             GridView(grid).RefreshCheckList();
             Assert.Equal(new[] { "Changed", "Logged" }, Column(grid, "Note"));
+
+            grid = Show(Guidance);
+            grid["Title", 1].Value = "Encoded";
+            Assert.False(checklist.IsChecked("encode"));
         }
 
         [Fact]

@@ -64,8 +64,8 @@ namespace GuidanceExplorerAddIn.Controls
 
         public void ShowChecklist(Checklist checklist)
         {
-            // ShowContents does not clear this, so checklist handling continues for any container
-            // shown afterwards.
+            // ShowContents keeps this only while the checklist itself is shown, so checklist
+            // handling ends when another container is shown.
             _checklist = checklist;
             ShowContents(checklist, checklist.Columns);
         }
@@ -84,6 +84,7 @@ namespace GuidanceExplorerAddIn.Controls
 
         public void ShowContents(IGuidanceItemContainer itemsContainer, ColumnCollection columnCollection)
         {
+            if (itemsContainer != _checklist) _checklist = null;
             try
             {
                 dataGridView.Rows.Clear();
@@ -250,6 +251,7 @@ namespace GuidanceExplorerAddIn.Controls
                 {
                     DataGridViewColumn col =this.dataGridView.Columns[filterCell.ColumnIndex];
                     filterValueList.Items.Clear();
+                    this.filterValueList.LostFocus -= new EventHandler(this.filterHeader_OnFocusLost);
                     this.filterValueList.LostFocus += new EventHandler(this.filterHeader_OnFocusLost);
                     //add the unique values returned from the guidance item file references
                     foreach (string value in this.GetUniqueValues(col))
@@ -294,7 +296,7 @@ namespace GuidanceExplorerAddIn.Controls
                     //selecting the secondary action reset all column filters
                     if(text.Equals(GuidanceExplorerAddIn.Properties.Resources.ResetFiltersGridHeaderText))
                     {
-                        foreach (Column c in this._itemsContainer.Columns.Values)
+                        foreach (Column c in this._columns.Values)
                         {
                             c.AutoFilter = null;
                         }
@@ -327,6 +329,8 @@ namespace GuidanceExplorerAddIn.Controls
                     {
                         fileRef = _modelService.Guidance.GetGuidanceItemFileReference(item);
                     }
+                    // Items with no file reference are skipped, as PopulateList skips them.
+                    if (fileRef == null) continue;
                     val = fileRef[clickedColumn.Name];
                     // Null and empty values are left out and duplicates are dropped. For example,
                     // values "b", "a", "b", "" give "(all)", the reset text, "a", "b".
@@ -588,7 +592,7 @@ namespace GuidanceExplorerAddIn.Controls
         {
             dataGridView.Rows.Clear();
             // This needs an earlier ShowContents call so that _itemsContainer is set.
-            PopulateList(this._itemsContainer, this._itemsContainer.Columns);
+            PopulateList(this._itemsContainer, this._columns);
         }
 
         private GuidanceItemFileReference GetGuidanceItemFileReference(GuidanceItem item)

@@ -79,8 +79,7 @@ namespace GuidanceExplorerAddIn.Views
             get
             {
                 // Before the first DocumentCompleted, _oldHtml is null, so this reports a change.
-                // After that it compares the cleaned, image-rewritten output of GetHtml with the
-                // raw body captured at load.
+                // After that it compares the output of GetHtml with the same output taken at load.
                 return !(string.Compare(_oldHtml, GetHtml()) == 0);
             }
         }
@@ -88,9 +87,9 @@ namespace GuidanceExplorerAddIn.Views
         {
             GuidanceItem guidanceItem = null;
 
-            // HTTP links are cancelled here and opened in a new window, so the edited document is
-            // not replaced.
-            if (e.Url.Scheme == Uri.UriSchemeHttp)
+            // HTTP and HTTPS links are cancelled here and opened in a new window, so the edited
+            // document is not replaced.
+            if (e.Url.Scheme == Uri.UriSchemeHttp || e.Url.Scheme == Uri.UriSchemeHttps)
             {
                 e.Cancel = true;
                 WebBrowser wb = (WebBrowser)sender;
@@ -283,9 +282,10 @@ namespace GuidanceExplorerAddIn.Views
                         }
                     }
                 }
-                // Searching resumes after the closing quote. Stripping prefixes can shorten the
-                // string, so Math.Min keeps the start index within its length.
-                row = retHtml.ToLower().IndexOf(imgTag, Math.Min(r2, retHtml.Length));
+                // Searching resumes after this "<img", not after the old closing quote, which may
+                // lie past the next image once prefixes are stripped. Math.Min keeps the start
+                // index within the shortened string.
+                row = retHtml.ToLower().IndexOf(imgTag, Math.Min(row + imgTag.Length, retHtml.Length));
             }
             return retHtml;
         }
@@ -466,8 +466,8 @@ namespace GuidanceExplorerAddIn.Views
 
         private void tabControl_Click(object sender, EventArgs e)
         {
-            // _copied becomes true the first time the Source tab is shown and is never reset. From
-            // then on, every return to the Editor validates and copies the source back.
+            // _copied becomes true when the Source tab is shown, and the next return to the Editor
+            // validates and copies the source back, then resets it.
             if (tabControl.SelectedIndex == 0)//Editor
             {
                 toolStrip.Enabled = true;
@@ -479,6 +479,7 @@ namespace GuidanceExplorerAddIn.Views
 
                     if(err)
                         return;
+                    _copied = false;
                 }
 
                 webBrowser.Focus();
@@ -504,14 +505,14 @@ namespace GuidanceExplorerAddIn.Views
 
         /// <summary>
         /// Returns true when a SCRIPT or OBJECT element is found, and leaves the Source tab
-        /// selected so it can be corrected. Returns false otherwise. The text box is only searched
-        /// while the Source tab is selected.
+        /// selected so it can be corrected. Returns false otherwise. The text box is searched
+        /// while the Source tab is selected and before it is copied back on a change of tabs.
         /// </summary>
         public bool ValidateHtml(bool changingTabs)
         {
             string currentHTML = webBrowser.Document.Body.InnerHtml;
 
-            if (tabControl.SelectedIndex == 1)//the validation checks the source code
+            if (tabControl.SelectedIndex == 1 || changingTabs)//the validation checks the source code
             {
                 if (textBox.Text.IndexOf("<script", StringComparison.InvariantCultureIgnoreCase) != -1)
                 {
@@ -620,6 +621,7 @@ namespace GuidanceExplorerAddIn.Views
                     webBrowser.Document.InvokeScript("insertLink", new object[]{ string.Format("ruledisplay:{0}",gi.Id),gi.Title+"\n"});
                 }
             }
+            form1.Dispose();
         }
 
         private void SpellCheck_Click(object sender, EventArgs e)
@@ -721,7 +723,7 @@ namespace GuidanceExplorerAddIn.Views
             // Only the first load sets the baseline. Later loads into the same browser (the
             // read-only switch, ruleid links) keep the original snapshot.
             if (_oldHtml == null)
-                _oldHtml = webBrowser.Document.Body.InnerHtml;
+                _oldHtml = GetHtml();
         }
 	}
 }
