@@ -36,7 +36,7 @@ namespace GuidanceExplorerAddIn.Views
             this.textBox = new System.Windows.Forms.TextBox();
             this.tabTemplatePage = new System.Windows.Forms.TabPage();
             this.templateBrowser = new System.Windows.Forms.WebBrowser();
-            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabExamplePage = new System.Windows.Forms.TabPage();
             this.exampleBrowser = new System.Windows.Forms.WebBrowser();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.tsbCut = new System.Windows.Forms.ToolStripButton();
@@ -74,7 +74,7 @@ namespace GuidanceExplorerAddIn.Views
             this.tabBrowserPage.SuspendLayout();
             this.tabHTMLPage.SuspendLayout();
             this.tabTemplatePage.SuspendLayout();
-            this.tabPage1.SuspendLayout();
+            this.tabExamplePage.SuspendLayout();
             this.toolStrip.SuspendLayout();
             this.panel.SuspendLayout();
             this.SuspendLayout();
@@ -117,7 +117,7 @@ namespace GuidanceExplorerAddIn.Views
             this.tsbUndo.Name = "tsbUndo";
             this.tsbUndo.Size = new System.Drawing.Size(23, 22);
             this.tsbUndo.Text = "Undo";
-            this.tsbUndo.Click += new System.EventHandler(this.tbsUndo_Click);
+            this.tsbUndo.Click += new System.EventHandler(this.tsbUndo_Click);
             // 
             // tsbBold
             // 
@@ -336,7 +336,7 @@ namespace GuidanceExplorerAddIn.Views
             this.tabControl.Controls.Add(this.tabBrowserPage);
             this.tabControl.Controls.Add(this.tabHTMLPage);
             this.tabControl.Controls.Add(this.tabTemplatePage);
-            this.tabControl.Controls.Add(this.tabPage1);
+            this.tabControl.Controls.Add(this.tabExamplePage);
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl.Location = new System.Drawing.Point(0, 0);
             this.tabControl.Name = "tabControl";
@@ -407,16 +407,16 @@ namespace GuidanceExplorerAddIn.Views
             this.templateBrowser.Size = new System.Drawing.Size(742, 360);
             this.templateBrowser.TabIndex = 0;
             // 
-            // tabPage1
+            // tabExamplePage
             // 
-            this.tabPage1.Controls.Add(this.exampleBrowser);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(748, 366);
-            this.tabPage1.TabIndex = 3;
-            this.tabPage1.Text = "Example";
-            this.tabPage1.UseVisualStyleBackColor = true;
+            this.tabExamplePage.Controls.Add(this.exampleBrowser);
+            this.tabExamplePage.Location = new System.Drawing.Point(4, 22);
+            this.tabExamplePage.Name = "tabExamplePage";
+            this.tabExamplePage.Padding = new System.Windows.Forms.Padding(3);
+            this.tabExamplePage.Size = new System.Drawing.Size(748, 366);
+            this.tabExamplePage.TabIndex = 3;
+            this.tabExamplePage.Text = "Example";
+            this.tabExamplePage.UseVisualStyleBackColor = true;
             // 
             // exampleBrowser
             // 
@@ -504,7 +504,7 @@ namespace GuidanceExplorerAddIn.Views
             this.tabHTMLPage.ResumeLayout(false);
             this.tabHTMLPage.PerformLayout();
             this.tabTemplatePage.ResumeLayout(false);
-            this.tabPage1.ResumeLayout(false);
+            this.tabExamplePage.ResumeLayout(false);
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
             this.panel.ResumeLayout(false);
@@ -539,7 +539,7 @@ namespace GuidanceExplorerAddIn.Views
         private System.Windows.Forms.ToolStripButton tsbInsertItemLink;
         private System.Windows.Forms.TabPage tabHTMLPage;
         private System.Windows.Forms.TabPage tabTemplatePage;
-        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabExamplePage;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;

@@ -166,7 +166,7 @@ namespace GuidanceExplorerAddIn.Views
 					tabControl.SelectedIndex = 0;
 					tabControl.TabPages.Remove(tabHTMLPage);
 					tabControl.TabPages.Remove(tabTemplatePage);
-					tabControl.TabPages.Remove(tabPage1);
+					tabControl.TabPages.Remove(tabExamplePage);
 					toolStrip.Visible = false;
 				}
 				else
@@ -178,7 +178,7 @@ namespace GuidanceExplorerAddIn.Views
 					{
 						tabControl.TabPages.Add(tabHTMLPage);
 						tabControl.TabPages.Add(tabTemplatePage);
-						tabControl.TabPages.Add(tabPage1);
+						tabControl.TabPages.Add(tabExamplePage);
 						toolStrip.Visible = true;
 						webBrowser.DocumentStream = _htmlRenderService.GetEditableDocumentStream(_guidanceItem);
 					}
@@ -390,12 +390,12 @@ namespace GuidanceExplorerAddIn.Views
             webBrowser.Document.ExecCommand("Paste", false, null);
         }
 
-        private void tbsUndo_Click(object sender, EventArgs e)
+        private void tsbUndo_Click(object sender, EventArgs e)
         {
             webBrowser.Document.ExecCommand("Undo", true, null);
         }
 
-        private void tbsRedo_Click(object sender, EventArgs e)
+        private void tsbRedo_Click(object sender, EventArgs e)
         {
             webBrowser.Document.ExecCommand("Redo", true, null);
         }
