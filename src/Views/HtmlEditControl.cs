@@ -104,11 +104,11 @@ namespace GuidanceExplorerAddIn.Views
                 guidanceItem = _modelService.FindItemById(idUri);
                 if (guidanceItem != null)
                 {
-                    GuidanceItemFileReference gr = guidanceItem as GuidanceItemFileReference;
+                    GuidanceItemFileReference fileReference = guidanceItem as GuidanceItemFileReference;
 
-                    if (gr != null)
+                    if (fileReference != null)
                     {
-                        webBrowser.DocumentStream = _htmlRenderService.GetReadOnlyDocumentStream(gr);
+                        webBrowser.DocumentStream = _htmlRenderService.GetReadOnlyDocumentStream(fileReference);
                     }
                 }
             }
@@ -120,8 +120,8 @@ namespace GuidanceExplorerAddIn.Views
                 string idUri = e.Url.AbsolutePath;
                 guidanceItem = _modelService.Guidance.Items.FindItemById(idUri);
 
-                GuidanceItemFileReference gr = _modelService.Guidance.GetGuidanceItemFileReference(guidanceItem);
-                Controller.GuidanceItemOpened(this, new GuidanceItemFileReferenceEventArgs(new GuidanceItemFileReference[] { gr }, ReadProtection.ReadOnly));
+                GuidanceItemFileReference fileReference = _modelService.Guidance.GetGuidanceItemFileReference(guidanceItem);
+                Controller.GuidanceItemOpened(this, new GuidanceItemFileReferenceEventArgs(new GuidanceItemFileReference[] { fileReference }, ReadProtection.ReadOnly));
             }
              else if (e.Url.Scheme == "file")
              {
@@ -138,11 +138,11 @@ namespace GuidanceExplorerAddIn.Views
                      e.Cancel = true;
                      // The path is URL-decoded so that "%20" becomes a space, which is the form
                      // GetHtml later replaces.
-                     string aux2 = System.Web.HttpUtility.UrlDecode(e.Url.AbsolutePath);
-                     _newImages.Add(aux2);
+                     string imagePath = System.Web.HttpUtility.UrlDecode(e.Url.AbsolutePath);
+                     _newImages.Add(imagePath);
 
                      HtmlElement element = webBrowser.Document.CreateElement("img");
-                     element.SetAttribute("src", aux2);
+                     element.SetAttribute("src", imagePath);
                      webBrowser.Document.ActiveElement.AppendChild(element);
                  }
                  
@@ -208,9 +208,9 @@ namespace GuidanceExplorerAddIn.Views
 
                 retHtml = FindLocalImages(retHtml);
 
-                foreach (string aux in _newImages)
+                foreach (string newImage in _newImages)
                 {
-                    retHtml = retHtml.Replace(aux, "|image|" + Path.GetFileName(aux));
+                    retHtml = retHtml.Replace(newImage, "|image|" + Path.GetFileName(newImage));
                 }
 
                 // Images already stored with the item are shown under the Value path and saved
@@ -235,25 +235,25 @@ namespace GuidanceExplorerAddIn.Views
             string imgTag = @"<img";
             string srcTag = "src=\"";
 
-            int row = retHtml.ToLower().IndexOf(imgTag);
+            int imgIndex = retHtml.ToLower().IndexOf(imgTag);
 
-            while (row != -1)
+            while (imgIndex != -1)
             {
-                int r1 = retHtml.ToLower().IndexOf(srcTag, row);
-                if (r1 == -1)
+                int srcIndex = retHtml.ToLower().IndexOf(srcTag, imgIndex);
+                if (srcIndex == -1)
                     break;
-                int r2 = retHtml.IndexOf("\"", r1 + srcTag.Length);
-                if (r2 == -1)
+                int quoteIndex = retHtml.IndexOf("\"", srcIndex + srcTag.Length);
+                if (quoteIndex == -1)
                     break;
 
-                if (r1 < r2)
+                if (srcIndex < quoteIndex)
                 {
-                    string aux = retHtml.Substring(r1 + srcTag.Length, r2 - r1 - srcTag.Length);
+                    string src = retHtml.Substring(srcIndex + srcTag.Length, quoteIndex - srcIndex - srcTag.Length);
 
-                    if (aux.Length > 0)
+                    if (src.Length > 0)
                     {
                         // Converting to local path
-                        string path = aux;
+                        string path = src;
                         path = path.Replace("file:///", "");
                         path = path.Replace("file:\\\\", "");
                         path = path.Replace("file://", "");
@@ -263,7 +263,7 @@ namespace GuidanceExplorerAddIn.Views
 
                         // This replaces every occurrence of the URL in the whole HTML, not only
                         // this attribute.
-                        retHtml = retHtml.Replace(aux, path);
+                        retHtml = retHtml.Replace(src, path);
 
                         if (!_newImages.Contains(path))
                         {
@@ -285,7 +285,7 @@ namespace GuidanceExplorerAddIn.Views
                 // Searching resumes after this "<img", not after the old closing quote, which may
                 // lie past the next image once prefixes are stripped. Math.Min keeps the start
                 // index within the shortened string.
-                row = retHtml.ToLower().IndexOf(imgTag, Math.Min(row + imgTag.Length, retHtml.Length));
+                imgIndex = retHtml.ToLower().IndexOf(imgTag, Math.Min(imgIndex + imgTag.Length, retHtml.Length));
             }
             return retHtml;
         }
@@ -600,17 +600,17 @@ namespace GuidanceExplorerAddIn.Views
             picker.ModelService = (IModelStorageService)_modelService;
 
 
-            Form form1 = new Form();
-            form1.Controls.Add(picker);
+            Form pickerForm = new Form();
+            pickerForm.Controls.Add(picker);
             picker.Dock = DockStyle.Fill;
-            form1.MinimizeBox = false;
-            form1.MaximizeBox = true;
+            pickerForm.MinimizeBox = false;
+            pickerForm.MaximizeBox = true;
             
 
-            form1.Size = new System.Drawing.Size(668, 479);
+            pickerForm.Size = new System.Drawing.Size(668, 479);
 
 
-            if (form1.ShowDialog() == DialogResult.OK)
+            if (pickerForm.ShowDialog() == DialogResult.OK)
             {
                 gis = picker.GuidanceItems;
 
@@ -621,7 +621,7 @@ namespace GuidanceExplorerAddIn.Views
                     webBrowser.Document.InvokeScript("insertLink", new object[]{ string.Format("ruledisplay:{0}",gi.Id),gi.Title+"\n"});
                 }
             }
-            form1.Dispose();
+            pickerForm.Dispose();
         }
 
         private void SpellCheck_Click(object sender, EventArgs e)
