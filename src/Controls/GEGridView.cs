@@ -303,7 +303,7 @@ namespace GuidanceExplorerAddIn.Controls
                     }
                     else
                     {
-                        ((Column)filterCol.Tag).AutoFilter = (string) filterValueList.SelectedItem;
+                        ((Column)filterCol.Tag).AutoFilter = text;
                     }
                 }
 
@@ -499,16 +499,14 @@ namespace GuidanceExplorerAddIn.Controls
                 foreach (Column col in sortedCols.Values)
                 {
                     object value = null;
-                    bool found = false;
                     PropertyDescriptor prop = properties[col.Source];
                     if (prop != null)
                     {
                         // A property found by name is cast to string, so a property of any other
                         // type throws here rather than falling back to the indexer.
                         value = (string)prop.GetValue(item);
-                        found = true;
                     }
-                    if (!found)
+                    else
                     {
                         value = item[col.Source];
                     }

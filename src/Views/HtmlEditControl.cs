@@ -471,13 +471,9 @@ namespace GuidanceExplorerAddIn.Views
             if (tabControl.SelectedIndex == 0)//Editor
             {
                 toolStrip.Enabled = true;
-                bool err = false;
-
                 if (_copied)
                 {
-                    err = ValidateHtml(true);
-
-                    if(err)
+                    if (ValidateHtml(true))
                         return;
                     _copied = false;
                 }
@@ -595,9 +591,8 @@ namespace GuidanceExplorerAddIn.Views
         {
             webBrowser.Document.InvokeScript("getHref");
 
-            GuidanceItem[] gis = null;
             PickGuidanceItem picker = new PickGuidanceItem();
-            picker.ModelService = (IModelStorageService)_modelService;
+            picker.ModelService = _modelService;
 
 
             Form pickerForm = new Form();
@@ -612,9 +607,7 @@ namespace GuidanceExplorerAddIn.Views
 
             if (pickerForm.ShowDialog() == DialogResult.OK)
             {
-                gis = picker.GuidanceItems;
-
-                foreach (GuidanceItem gi in gis)
+                foreach (GuidanceItem gi in picker.GuidanceItems)
                 {
                     // Each chosen item becomes a ruledisplay link, which webBrowser_Navigating
                     // opens read-only. Its title is followed by a newline.
