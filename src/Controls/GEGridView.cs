@@ -413,8 +413,8 @@ namespace GuidanceExplorerAddIn.Controls
                     //use AutoFilter evaluation only if at least 1 column has an AutoFilter value set
                     if (useAutoFilter==false || EvaluateAutoFilter(refItem, columnCollection))
                     {
-                        object[] items = this.GetItemValues(refItem, columnCollection);
-                        int rowIndex = dataGridView.Rows.Add(items);
+                        object[] values = this.GetItemValues(refItem, columnCollection);
+                        int rowIndex = dataGridView.Rows.Add(values);
                         // The file reference in Tag is what double-click, drag, the context menu
                         // and CellValueChanged read back.
                         dataGridView.Rows[rowIndex].Tag = refItem;
@@ -493,7 +493,7 @@ namespace GuidanceExplorerAddIn.Controls
 
             // The array has one slot per visible column, in the same Position order that
             // PrepareColumns used, so each value lands in the grid column built for it.
-            object[] items = new object[sortedCols.Count];
+            object[] values = new object[sortedCols.Count];
             {
                 int index = 0;
                 foreach (Column col in sortedCols.Values)
@@ -524,12 +524,12 @@ namespace GuidanceExplorerAddIn.Controls
                         }
                     }
 
-                    items[index++] = value;
+                    values[index++] = value;
                 }
             }
 
 
-            return items;
+            return values;
         }
 
 
